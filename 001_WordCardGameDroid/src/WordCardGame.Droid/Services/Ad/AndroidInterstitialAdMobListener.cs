@@ -1,0 +1,28 @@
+using WordCardGame.Core.Services;
+using Android.Gms.Ads;
+
+namespace WordCardGame.Droid.Services.Ad
+{
+    public class AndroidInterstitialAdMobListener : AdListener
+    {
+        private readonly InterstitialAd _ad;
+
+        public AndroidInterstitialAdMobListener(InterstitialAd ad)
+        {
+            _ad = ad;
+            LoadAd();
+        }
+
+        public override void OnAdClosed()
+        {
+            base.OnAdClosed();
+            LoadAd();
+        }
+
+        private void LoadAd()
+        {
+            var requestBuilder = new AdRequest.Builder();
+            _ad.LoadAd(requestBuilder.Build());
+        }
+    }
+}

@@ -1,0 +1,8 @@
+namespace WordCardGame.Core.Services
+{
+  public interface IAdInterstitial
+  {
+    void ShowAd();
+    void InitAd(string adUnit);
+  }
+}

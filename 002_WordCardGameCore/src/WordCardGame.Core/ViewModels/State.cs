@@ -1,0 +1,8 @@
+namespace WordCardGame.Core.ViewModels
+{
+  public enum State
+  {
+    Default,
+    Correct,
+  }
+}

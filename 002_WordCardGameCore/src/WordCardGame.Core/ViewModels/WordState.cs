@@ -1,0 +1,10 @@
+namespace WordCardGame.Core.ViewModels
+{
+  public enum WordState
+  {
+    None,
+    Default,
+    Correct,
+    Incorrect,
+  }
+}

@@ -1,0 +1,114 @@
+using System;
+using System.Threading.Tasks;
+using WordCardGame.Core.Game;
+using WordCardGame.Core.Models;
+using WordCardGame.Core.Services;
+using WordCardGame.Core.ViewModels;
+using Xamarin.Forms;
+using Xamarin.Forms.Xaml;
+
+namespace WordCardGame.Core.Views
+{
+    [XamlCompilation(XamlCompilationOptions.Compile)]
+    public partial class GuessWordGamePage : ContentPage
+    {
+        private MainPage MainPage => Application.Current.MainPage as MainPage;
+
+        private readonly IGameEngine<GuessStepViewModel> _gameEngine;
+
+        public GuessWordGamePage(Category category)
+        {
+            InitializeComponent();
+
+            Localize();
+            RemoveAd();
+
+            _gameEngine = new GuessOptionGameEngine(category, 20);
+
+            var step = _gameEngine.InitGame();
+            BindingContext = step;
+
+            SetButtonSpeakVisibility();
+        }
+
+        private async Task ShowFinishPage()
+        {
+            var currentStep = BindingContext as GuessStepViewModel;
+            await MainPage.NavigateToPage(new NavigationPage(new FinishPage(currentStep.Score)));
+        }
+
+        private void ButtonNextOnClicked(object sender, EventArgs e)
+        {
+            BindingContext = null;
+
+            var step = _gameEngine.GoToNextStep();
+            BindingContext = step;
+
+            SetButtonSpeakVisibility();
+        }
+
+        private void ButtonPrevOnClicked(object sender, EventArgs e)
+        {
+            BindingContext = null;
+
+            var step = _gameEngine.GoToPrevStep();
+            BindingContext = step;
+
+            SetButtonSpeakVisibility();
+        }
+
+        private async void ButtonSpeakOnClicked(object sender, EventArgs e)
+        {
+            await _gameEngine.Speak();
+        }
+
+        private async void ButtonOnClicked(object sender, EventArgs e)
+        {
+            var button = sender as Button;
+            var buttonIndex = 0;
+            if (button == Button0) buttonIndex = 0;
+            if (button == Button1) buttonIndex = 1;
+            if (button == Button2) buttonIndex = 2;
+            if (button == Button3) buttonIndex = 3;
+
+            var step = BindingContext as GuessStepViewModel;
+            _gameEngine.HandleStep(step.Options[buttonIndex]);
+
+            if (_gameEngine.IsCompleted())
+                await ShowFinishPage();
+
+            SetButtonSpeakVisibility();
+        }
+
+        private async void ImageOnTapped(object sender, EventArgs e)
+        {
+            var step = BindingContext as GuessStepViewModel;
+            await Navigation.PushAsync(new ImageViewerPage(new ImageViewerViewModel(step.CorrectOption.Word)));
+        }
+
+        private void SetButtonSpeakVisibility()
+        {
+            var step = BindingContext as GuessStepViewModel;
+            ButtonSpeak.IsVisible = step.IsAnswered;
+        }
+
+        private void Localize()
+        {
+            var localizer = DependencyService.Get<ILocalizer>();
+
+            Title = localizer.GetString("GuessWordGamePage.Title");
+            LabelScoreDescription.Text = localizer.GetString("GuessWordGamePage.LabelScoreDescription");
+        }
+
+        private void RemoveAd()
+        {
+            var appSettings = DependencyService.Get<AppSettings>();
+
+            if (!appSettings.IsLite)
+            {
+                Grid.Children.RemoveAt(0);
+                Grid.RowDefinitions[0].Height = 0;
+            }
+        }
+    }
+}
