@@ -1,0 +1,1 @@
+[assembly: Android.Runtime.ResourceDesigner("WordCardGame.Droid.Resource", IsApplication = true)]

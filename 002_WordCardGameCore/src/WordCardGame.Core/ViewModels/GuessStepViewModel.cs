@@ -1,0 +1,6 @@
+namespace WordCardGame.Core.ViewModels
+{
+  public class GuessStepViewModel : BaseStepViewModel
+  {
+  }
+}
