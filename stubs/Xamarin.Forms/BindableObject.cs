@@ -216,9 +216,7 @@ namespace Xamarin.Forms
 
     public abstract class TriggerBase : BindableObject
     {
-        internal bool IsApplied;
         internal object BoundValue;
-        private readonly List<KeyValuePair<string, object>> _saved = new List<KeyValuePair<string, object>>();
 
         internal abstract bool Matches();
 
@@ -232,24 +230,6 @@ namespace Xamarin.Forms
                     BoundValue = value;
                     element.UpdateTriggers();
                 });
-        }
-
-        internal void Apply(VisualElement element)
-        {
-            IsApplied = true;
-            foreach (var setter in Setters)
-            {
-                var name = setter.Property.PropertyName;
-                _saved.Add(new KeyValuePair<string, object>(name, Members.Get(element, name)));
-                Members.Set(element, name, setter.Value);
-            }
-        }
-
-        internal void Unapply(VisualElement element)
-        {
-            IsApplied = false;
-            foreach (var saved in Enumerable.Reverse(_saved)) Members.Set(element, saved.Key, saved.Value);
-            _saved.Clear();
         }
     }
 

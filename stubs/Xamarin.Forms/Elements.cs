@@ -89,6 +89,8 @@ namespace Xamarin.Forms
         public static readonly BindableProperty BackgroundColorProperty =
             BindableProperty.Create(nameof(BackgroundColor), typeof(Color), typeof(VisualElement), Color.Default);
 
+        private readonly Dictionary<string, object> _untriggered = new Dictionary<string, object>();
+
         public VisualElement() => Triggers = new OwnedList<TriggerBase>(t => t.Attach(this));
 
         public Color BackgroundColor
@@ -109,10 +111,18 @@ namespace Xamarin.Forms
         public double Height { get => Get(-1.0); private set => Set(value); }
         public IList<TriggerBase> Triggers { get; }
 
+        /// <summary>Each property that triggers set takes the value of the last matching trigger, else its own.</summary>
         internal void UpdateTriggers()
         {
-            foreach (var trigger in Triggers.Where(t => t.IsApplied && !t.Matches()).Reverse()) trigger.Unapply(this);
-            foreach (var trigger in Triggers.Where(t => !t.IsApplied && t.Matches())) trigger.Apply(this);
+            var setters = Triggers.SelectMany(t => t.Setters).ToList();
+            foreach (var setter in setters.Where(s => !_untriggered.ContainsKey(s.Property.PropertyName)))
+                _untriggered[setter.Property.PropertyName] = Members.Get(this, setter.Property.PropertyName);
+
+            var values = new Dictionary<string, object>(_untriggered);
+            foreach (var setter in Triggers.Where(t => t.Matches()).SelectMany(t => t.Setters))
+                values[setter.Property.PropertyName] = setter.Value;
+            foreach (var value in values)
+                Members.Set(this, value.Key, value.Value);
         }
 
         public void Layout(Rectangle bounds)

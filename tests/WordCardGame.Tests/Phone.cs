@@ -50,6 +50,10 @@ namespace WordCardGame.Tests
             }
         }
 
+        /// <summary>Taps the image button that shows the picture, such as app_icon_next.</summary>
+        public void TapButtonShowing(string source)
+            => Tap(AppTests.Descendants(Shown).OfType<ImageButton>().Single(b => b.Source.ToString() == source));
+
         public void TapToolbar(string text) => Shown.ToolbarItems.Single(i => i.Text == text).Activate();
 
         /// <summary>Answers the open alert.</summary>
