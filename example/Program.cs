@@ -72,7 +72,8 @@ internal static class Program
     {
         if (int.TryParse(what, out var number)) return Touchables[number - 1];
         var named = Shown.FindByName<Element>(what);
-        return Touchables.First(t => t.Element == named && named != null || string.Equals(t.Text, what, StringComparison.OrdinalIgnoreCase));
+        return Touchables.Where(t => named != null && t.Element == named || string.Equals(t.Text, what, StringComparison.OrdinalIgnoreCase))
+            .Concat(Touchables.Where(t => t.Text.Contains(what, StringComparison.OrdinalIgnoreCase))).First();
     }
 
     private static void PrintScreen()
@@ -130,8 +131,8 @@ internal static class Program
         {
             var taps = view.GestureRecognizers.OfType<TapGestureRecognizer>().ToList();
             var gestures = string.Join(", ", view.GestureRecognizers.Select(g => g is PanGestureRecognizer ? "pan" : "tap"));
-            Touchable($"{Describe(view)} ({gestures})", view, () => taps.ForEach(t => t.SendTapped(view)));
-            if (!(view is Image)) foreach (var child in element.LogicalChildren) Print(child);
+            var zoom = view.Scale == 1 ? "" : $" zoom {view.Scale:0.##} at {view.TranslationX:0.#},{view.TranslationY:0.#}";
+            Touchable($"{Describe(view)}{zoom} ({gestures})", view, () => taps.ForEach(t => t.SendTapped(view)));
             return;
         }
         if (element is Image image) Console.WriteLine("  " + Describe(image));

@@ -45,6 +45,15 @@ namespace WordCardGame.Tests
         }
 
         [Fact]
+        public void ImageProviderDecodesAWordsDrawableAndFailsForANameWithNone()
+        {
+            var provider = new WordCardGame.Droid.Services.AndroidImageProvider();
+            using (var cat = provider.GetImage("cat"))
+                Assert.Equal(new[] { 400, 300 }, new[] { cat.Width, cat.Height });
+            Assert.Throws<Android.Content.Res.Resources.NotFoundException>(() => provider.GetImage("unicorn"));
+        }
+
+        [Fact]
         public void SettingsSavedAreReadBackWithTheirAccuracy()
         {
             new Phone();
