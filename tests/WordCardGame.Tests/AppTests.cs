@@ -109,7 +109,13 @@ namespace WordCardGame.Tests
         {
             var phone = new Phone();
             DependencyService.Get<AppSettings>().IsLite = false;
-            var pages = new Page[] { new StartPage(), new StatisticsPage(), new RulesPage(), new AboutPage(), new PurchasePage(), new FinishPage(1) };
+            var animals = Phone.Category("Animals");
+            var pages = new Page[]
+            {
+                new StartPage(), new StatisticsPage(), new RulesPage(), new AboutPage(), new PurchasePage(), new FinishPage(1),
+                new GuessPictureGamePage(animals), new GuessWordGamePage(animals), new GuessPartialPictureGamePage(animals),
+                new BuildWordGamePage(animals), new GuessPuzzlePage(animals),
+            };
             Assert.All(pages, page => Assert.Empty(Descendants(page).OfType<AdMobView>()));
             Assert.False(pages[0].FindByName<ImageButton>("CartImage").IsVisible);
         }

@@ -150,7 +150,8 @@ namespace WordCardGame.Tests
             Assert.Equal(0, step.Score);
             Assert.Equal(0.1, step.Progress, 3);
             Assert.Equal(new[] { 0, 2, 1, 1 }, Statistics());
-            Assert.Same(step, engine.GoToNextStep() == step ? null : engine.GoToPrevStep());
+            Assert.Equal("3/20", engine.GoToNextStep().StepDescription);
+            Assert.Same(step, engine.GoToPrevStep());
         }
 
         [Fact]
@@ -173,30 +174,50 @@ namespace WordCardGame.Tests
         }
 
         [Fact]
-        public void BuildWordMovesLettersAsTheRulesSay()
+        public void BuildWordMovesLettersAsTheRulesSayAndJudgesTheFullWord()
         {
             new Phone();
             var engine = new BuildWordGameEngine(Phone.Category("Animals"), 20);
             var step = engine.InitGame();
             var word = step.CorrectOption.Word.OriginalText;
-            var mixed = step.MixedLetters;
+            LetterViewModel Lower(char c) => step.MixedLetters.First(l => l.Text == c.ToString());
 
-            engine.HandleStep(mixed[0]);
-            engine.HandleStep(mixed[1]);
-            Assert.Equal(new[] { "", "" }, new[] { mixed[0].Text, mixed[1].Text });
-            var placed = step.Letters.Take(2).Select(l => l.Text).ToList();
-
+            var first = Lower(word[0]);
+            engine.HandleStep(first);
+            Assert.Equal(new[] { word[0].ToString(), "" }, new[] { step.Letters[0].Text, first.Text });
+            var second = Lower(word[1]);
+            engine.HandleStep(second);
             engine.HandleStep(step.Letters[0]);
-            Assert.Equal(placed[0], step.Letters[0].Text);
+            Assert.Equal(word.Substring(0, 2), step.Letters[0].Text + step.Letters[1].Text);
             engine.HandleStep(step.Letters[1]);
-            Assert.Equal(new[] { placed[0], "", placed[1] }, new[] { step.Letters[0].Text, step.Letters[1].Text, mixed[1].Text });
+            Assert.Equal(new[] { "", word[1].ToString() }, new[] { step.Letters[1].Text, second.Text });
 
-            foreach (var letter in mixed.Where(l => l.Text != "").ToList())
-                engine.HandleStep(letter);
-            var isRight = string.Concat(step.Letters.Select(l => l.Text)) == word;
+            foreach (var letter in word.Substring(1)) engine.HandleStep(Lower(letter));
             Assert.True(step.IsAnswered);
-            Assert.Equal(isRight ? 3 : -3, step.Score);
-            Assert.Equal(isRight, step.Letters.All(l => l.State == State.Correct));
+            Assert.Equal(3, step.Score);
+            Assert.All(step.Letters, l => Assert.Equal(State.Correct, l.State));
+
+            step = engine.GoToNextStep();
+            word = step.CorrectOption.Word.OriginalText;
+            engine.HandleStep(Lower(word[word.Length - 1]));
+            foreach (var letter in step.MixedLetters.Where(l => l.Text != "").ToList()) engine.HandleStep(letter);
+            Assert.True(step.IsAnswered);
+            Assert.Equal(0, step.Score);
+            Assert.All(step.Letters, l => Assert.Equal(State.Default, l.State));
+        }
+
+        [Fact]
+        public void SlidePuzzleScoresSevenEitherWay()
+        {
+            new Phone();
+            var engine = new PuzzleGameEngine(Phone.Category("Animals"), new Size(406, 306), new Size(100, 100), 10);
+            var step = engine.InitGame();
+            engine.HandleStep(step.Options.First(o => o != step.CorrectOption));
+            Assert.Equal(-7, step.Score);
+
+            step = engine.GoToNextStep();
+            engine.HandleStep(step.CorrectOption);
+            Assert.Equal(0, step.Score);
         }
 
         [Fact]
