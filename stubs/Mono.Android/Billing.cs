@@ -7,7 +7,7 @@ using Android.App;
 
 namespace Android.BillingClient.Api
 {
-    public enum BillingResponseCode { ServiceDisconnected = -1, Ok = 0, UserCanceled = 1, BillingUnavailable = 3, ItemNotOwned = 8 }
+    public enum BillingResponseCode { Ok = 0, UserCanceled = 1, BillingUnavailable = 3, ItemNotOwned = 8 }
 
     public class BillingResult
     {
@@ -102,7 +102,6 @@ namespace Android.BillingClient.Api
         public static class SkuType
         {
             public const string Inapp = "inapp";
-            public const string Subs = "subs";
         }
 
         /// <summary>For tests only: the next purchase flow answers paid.</summary>

@@ -12,11 +12,8 @@ namespace Xamarin.Forms
 {
     public static class Forms
     {
-        public static Context Context { get; private set; }
-
         public static void Init(Context activity, Bundle bundle)
         {
-            Context = activity;
             Device.RuntimePlatform = Device.Android;
         }
     }

@@ -31,8 +31,6 @@ namespace Xamarin.Forms
         public double A { get; }
         public bool IsDefault { get; }
 
-        public static Color FromRgb(int r, int g, int b) => new Color(r / 255.0, g / 255.0, b / 255.0);
-
         public static Color FromHex(string hex)
         {
             hex = hex.TrimStart('#');
@@ -48,7 +46,6 @@ namespace Xamarin.Forms
         public static readonly Color Default = new Color(true);
         public static readonly Color Transparent = new Color(1, 1, 1, 0);
         public static readonly Color White = FromHex("#FFFFFF");
-        public static readonly Color Black = FromHex("#000000");
         public static readonly Color Gray = FromHex("#808080");
         public static readonly Color LightGray = FromHex("#D3D3D3");
         public static readonly Color SeaGreen = FromHex("#2E8B57");
@@ -154,7 +151,6 @@ namespace Xamarin.Forms
 
     public class Easing
     {
-        public static readonly Easing Linear = new Easing();
         public static readonly Easing CubicInOut = new Easing();
     }
 
@@ -203,12 +199,9 @@ namespace Xamarin.Forms
     public static class Device
     {
         public const string Android = "Android";
-        public const string iOS = "iOS";
 
         /// <summary>The platform that the host's Forms.Init set.</summary>
         public static string RuntimePlatform { get; set; }
-
-        public static void BeginInvokeOnMainThread(Action action) => action();
     }
 
     public static class DependencyService
