@@ -16,11 +16,13 @@ namespace WordCardGame.Tests
         {
             var printed = Phone.Printed(() =>
             {
-                var phone = new Phone();
+                Phone.NewDataFolder();
+                new UserSettingsViewModel { Score = 12 }.Save();
+                var phone = new Phone(newDataFolder: false);
                 var start = Assert.IsType<StartPage>(phone.Shown);
                 Assert.Equal("Start", start.Title);
                 Assert.Equal("Guess picture", phone.Named<Button>("ButtonGuessPicture").Text);
-                Assert.Equal(0, ((UserSettingsViewModel)start.BindingContext).Score);
+                Assert.Contains(Descendants(start).OfType<Label>(), label => label.Text == "12");
                 Assert.True(phone.Named<ImageButton>("CartImage").IsVisible);
                 Assert.True(File.Exists(Path.Combine(Repository<Word>.DatabaseFolder, Repository<Word>.DatabaseName)));
             });

@@ -23,12 +23,15 @@ namespace WordCardGame.Tests
 
         public Phone(bool newDataFolder = true)
         {
-            if (newDataFolder)
-                Environment.SetEnvironmentVariable("XDG_DATA_HOME", Path.Combine(Path.GetTempPath(), "wordcardgame-tests", Guid.NewGuid().ToString()));
+            if (newDataFolder) NewDataFolder();
             MessagingCenter.Unsubscribe<Page, AlertArguments>(typeof(Phone), Page.AlertSignalName);
             MessagingCenter.Subscribe<Page, AlertArguments>(typeof(Phone), Page.AlertSignalName, (page, alert) => { lock (Alerts) Alerts.Add(alert); });
             Instrumentation.CallActivityOnCreate(new MainActivity(), new Bundle());
         }
+
+        /// <summary>The app's data folder (Environment.SpecialFolder.LocalApplicationData) becomes a new, empty one.</summary>
+        public static void NewDataFolder()
+            => Environment.SetEnvironmentVariable("XDG_DATA_HOME", Path.Combine(Path.GetTempPath(), "wordcardgame-tests", Guid.NewGuid().ToString()));
 
         public MainPage Main => (MainPage)Application.Current.MainPage;
         public Page Shown => Main.Detail is NavigationPage navigation ? navigation.CurrentPage : Main.Detail;
