@@ -45,24 +45,38 @@ namespace Xamarin.Essentials
 
     public static class Preferences
     {
+        /// <summary>Each preferences file read once, as Android keeps SharedPreferences in memory; Set writes through.</summary>
+        private static readonly Dictionary<string, Dictionary<string, string>> Files = new Dictionary<string, Dictionary<string, string>>();
+
         private static string FilePath => Path.Combine(
             Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData, Environment.SpecialFolderOption.Create),
             "xamarin.essentials.preferences");
 
-        private static Dictionary<string, string> Read()
-            => File.Exists(FilePath)
-                ? File.ReadAllLines(FilePath).Select(l => l.Split(new[] { '=' }, 2)).ToDictionary(p => p[0], p => p[1])
-                : new Dictionary<string, string>();
+        private static Dictionary<string, string> Read(string path)
+        {
+            if (!Files.TryGetValue(path, out var values))
+                Files[path] = values = File.Exists(path)
+                    ? File.ReadAllLines(path).Select(l => l.Split(new[] { '=' }, 2)).ToDictionary(p => p[0], p => p[1])
+                    : new Dictionary<string, string>();
+            return values;
+        }
 
-        public static string Get(string key, string defaultValue) => Read().TryGetValue(key, out var value) ? value : defaultValue;
+        public static string Get(string key, string defaultValue)
+        {
+            lock (Files) return Read(FilePath).TryGetValue(key, out var value) ? value : defaultValue;
+        }
 
         public static int Get(string key, int defaultValue) => int.Parse(Get(key, defaultValue.ToString()));
 
         public static void Set(string key, string value)
         {
-            var values = Read();
-            values[key] = value;
-            File.WriteAllLines(FilePath, values.Select(p => p.Key + "=" + p.Value));
+            lock (Files)
+            {
+                var path = FilePath;
+                var values = Read(path);
+                values[key] = value;
+                File.WriteAllLines(path, values.Select(p => p.Key + "=" + p.Value));
+            }
         }
 
         public static void Set(string key, int value) => Set(key, value.ToString());
