@@ -151,9 +151,10 @@ namespace Xamarin.Forms
                 if (open >= 0 && value != null)
                 {
                     var index = part.Substring(open + 1, part.Length - open - 2);
-                    value = value is System.Collections.IList list
-                        ? (int.Parse(index) < list.Count ? list[int.Parse(index)] : null)
-                        : value.GetType().GetProperty("Item").GetValue(value, new object[] { index });
+                    if (value is System.Collections.IList list)
+                        value = int.Parse(index) is int i && i < list.Count ? list[i] : null;
+                    else
+                        value = value.GetType().GetProperty("Item").GetValue(value, new object[] { index });
                 }
             }
             _apply(value);

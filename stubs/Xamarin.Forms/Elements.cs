@@ -75,6 +75,9 @@ namespace Xamarin.Forms
                 if (!child.HasOwnContext) child.ContextChanged();
         }
 
+        /// <summary>The one child, or none.</summary>
+        internal static IEnumerable<Element> Only(Element child) => child == null ? new Element[0] : new[] { child };
+
         internal IList<T> OwnedChildren<T>() where T : Element => new OwnedList<T>(c => c.Parent = this, c => c.Parent = null);
     }
 
@@ -212,7 +215,7 @@ namespace Xamarin.Forms
             }
         }
 
-        public override IEnumerable<Element> LogicalChildren => Content == null ? new Element[0] : new Element[] { Content };
+        public override IEnumerable<Element> LogicalChildren => Only(Content);
     }
 
     public class Frame : ContentView { }
@@ -249,7 +252,7 @@ namespace Xamarin.Forms
 
         public Color TextColor { get => Get(Color.Default); set => Set(value); }
         public double FontSize { get => Get(14.0); set => Set(value); }
-        public override IEnumerable<Element> LogicalChildren => FormattedText == null ? new Element[0] : new Element[] { FormattedText };
+        public override IEnumerable<Element> LogicalChildren => Only(FormattedText);
     }
 
     public class Button : View
@@ -435,7 +438,7 @@ namespace Xamarin.Forms
             }
         }
 
-        public override IEnumerable<Element> LogicalChildren => View == null ? new Element[0] : new Element[] { View };
+        public override IEnumerable<Element> LogicalChildren => Only(View);
     }
 
     public sealed class DataTemplate

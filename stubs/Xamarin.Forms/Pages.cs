@@ -98,7 +98,7 @@ namespace Xamarin.Forms
         }
 
         public override IEnumerable<Element> LogicalChildren
-            => (Content == null ? new Element[0] : new Element[] { Content }).Concat(ToolbarItems);
+            => Only(Content).Concat(ToolbarItems);
 
         protected override void OnSizeAllocated(double width, double height)
             => Content?.Layout(new Rectangle(0, 0, width, height));

@@ -22,7 +22,7 @@ namespace WordCardGame.Tests
                 var start = Assert.IsType<StartPage>(phone.Shown);
                 Assert.Equal("Start", start.Title);
                 Assert.Equal("Guess picture", phone.Named<Button>("ButtonGuessPicture").Text);
-                Assert.Contains(Descendants(start).OfType<Label>(), label => label.Text == "12");
+                Assert.Contains(Phone.Descendants(start).OfType<Label>(), label => label.Text == "12");
                 Assert.True(phone.Named<ImageButton>("CartImage").IsVisible);
                 Assert.True(File.Exists(Path.Combine(Repository<Word>.DatabaseFolder, Repository<Word>.DatabaseName)));
             });
@@ -118,7 +118,7 @@ namespace WordCardGame.Tests
                 new GuessPictureGamePage(animals), new GuessWordGamePage(animals), new GuessPartialPictureGamePage(animals),
                 new BuildWordGamePage(animals), new GuessPuzzlePage(animals),
             };
-            Assert.All(pages, page => Assert.Empty(Descendants(page).OfType<AdMobView>()));
+            Assert.All(pages, page => Assert.Empty(Phone.Descendants(page).OfType<AdMobView>()));
             Assert.False(pages[0].FindByName<ImageButton>("CartImage").IsVisible);
         }
 
@@ -127,10 +127,7 @@ namespace WordCardGame.Tests
         {
             var phone = new Phone();
             Assert.Contains("AdMob: banner ca-app-pub-3940256099942544/6300978111 loaded", Phone.Printed(() => phone.TapToolbar("Statistics")));
-            Assert.Equal("ca-app-pub-3940256099942544/6300978111", Descendants(phone.Shown).OfType<AdMobView>().Single().AdUnitId);
+            Assert.Equal("ca-app-pub-3940256099942544/6300978111", Phone.Descendants(phone.Shown).OfType<AdMobView>().Single().AdUnitId);
         }
-
-        internal static System.Collections.Generic.IEnumerable<Element> Descendants(Element element)
-            => new[] { element }.Concat(element.LogicalChildren.SelectMany(Descendants));
     }
 }

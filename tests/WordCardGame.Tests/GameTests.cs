@@ -47,7 +47,7 @@ namespace WordCardGame.Tests
         {
             var phone = new Phone();
             var game = phone.OpenGame<GuessWordGamePage>("ButtonGuessWord");
-            var picture = AppTests.Descendants(game).OfType<Image>().Single();
+            var picture = Phone.Descendants(game).OfType<Image>().Single();
             phone.Tap(picture);
             var viewer = Assert.IsType<ImageViewerPage>(phone.Shown);
             Assert.Equal(((GuessStepViewModel)game.BindingContext).CorrectOption.Word.ImageUrl, ((ImageViewerViewModel)viewer.BindingContext).Word.ImageUrl);
@@ -72,7 +72,7 @@ namespace WordCardGame.Tests
             var phone = new Phone();
             new UserSettingsViewModel { Lang = new WordCardGame.Core.Models.Language("ru") }.Save();
             var game = phone.OpenGame<BuildWordGamePage>("ButtonBuildWord");
-            var translation = AppTests.Descendants(game).OfType<Label>().First(l => l.Text == ((BaseStepViewModel)game.BindingContext).CorrectOption.Word.TranslatedText);
+            var translation = Phone.Descendants(game).OfType<Label>().First(l => l.Text == ((BaseStepViewModel)game.BindingContext).CorrectOption.Word.TranslatedText);
             Assert.False(translation.IsVisible);
 
             PlayToFinish(phone, game, step =>

@@ -55,7 +55,10 @@ namespace WordCardGame.Tests
 
         /// <summary>Taps the image button that shows the picture, such as app_icon_next.</summary>
         public void TapButtonShowing(string source)
-            => Tap(AppTests.Descendants(Shown).OfType<ImageButton>().Single(b => b.Source.ToString() == source));
+            => Tap(Descendants(Shown).OfType<ImageButton>().Single(b => b.Source.ToString() == source));
+
+        public static IEnumerable<Element> Descendants(Element element)
+            => new[] { element }.Concat(element.LogicalChildren.SelectMany(Descendants));
 
         public void TapToolbar(string text) => Shown.ToolbarItems.Single(i => i.Text == text).Activate();
 

@@ -23,7 +23,7 @@ namespace WordCardGame.Tests
             var cells = Categories(phone).Items;
 
             Assert.Equal(new[] { true, true, true, false, false }, cells.Select(c => ((Category)c.BindingContext).IsActive));
-            var lockIcon = AppTests.Descendants(cells[3]).OfType<Image>().Last();
+            var lockIcon = Phone.Descendants(cells[3]).OfType<Image>().Last();
             Assert.Equal(30, lockIcon.HeightRequest);
             Assert.Equal(Color.LightGray, ((ViewCell)cells[3]).View.BackgroundColor);
 
