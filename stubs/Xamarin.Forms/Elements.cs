@@ -329,7 +329,7 @@ namespace Xamarin.Forms
     public abstract class ItemsViewBase : View
     {
         private IEnumerable _itemsSource;
-        private readonly List<Element> _items = new List<Element>();
+        private List<Element> _items;
 
         public IEnumerable ItemsSource
         {
@@ -339,7 +339,7 @@ namespace Xamarin.Forms
                 if (_itemsSource is INotifyCollectionChanged oldSource) oldSource.CollectionChanged -= OnItemsChanged;
                 _itemsSource = value;
                 if (value is INotifyCollectionChanged newSource) newSource.CollectionChanged += OnItemsChanged;
-                MakeItems();
+                DropItems();
                 OnPropertyChanged();
             }
         }
@@ -350,28 +350,39 @@ namespace Xamarin.Forms
             set
             {
                 Set(value);
-                MakeItems();
+                DropItems();
             }
         }
 
-        /// <summary>The cells or views made from the template, one for each item.</summary>
-        public IReadOnlyList<Element> Items => _items;
-        public override IEnumerable<Element> LogicalChildren => _items;
+        /// <summary>The cells or views made from the template, one for each item, made when first read, as a screen asks for its rows.</summary>
+        public IReadOnlyList<Element> Items => _items ?? (_items = MakeItems());
+        public override IEnumerable<Element> LogicalChildren => Items;
 
-        private void OnItemsChanged(object sender, NotifyCollectionChangedEventArgs e) => MakeItems();
-
-        private void MakeItems()
+        protected override void OnBindingContextChanged()
         {
-            _items.ForEach(i => i.Parent = null);
-            _items.Clear();
-            if (ItemsSource == null || ItemTemplate == null) return;
+            if (_items != null) base.OnBindingContextChanged();
+        }
+
+        private void OnItemsChanged(object sender, NotifyCollectionChangedEventArgs e) => DropItems();
+
+        private void DropItems()
+        {
+            _items?.ForEach(i => i.Parent = null);
+            _items = null;
+        }
+
+        private List<Element> MakeItems()
+        {
+            var items = new List<Element>();
+            if (ItemsSource == null || ItemTemplate == null) return items;
             foreach (var item in ItemsSource)
             {
                 var element = (Element)ItemTemplate.CreateContent();
                 element.BindingContext = item;
                 element.Parent = this;
-                _items.Add(element);
+                items.Add(element);
             }
+            return items;
         }
     }
 

@@ -57,6 +57,7 @@ namespace WordCardGame.Tests
 
             Assert.Equal("Старт", phone.Shown.Title);
             Assert.Equal("Меню", ((MenuPage)phone.Main.Master).FindByName<Label>("LabelTitle").Text);
+            Assert.Equal("Начать заново", Phone.Descendants(((MenuPage)phone.Main.Master).FindByName<ListView>("ListViewMenu").Items[0]).OfType<Label>().Single().Text);
             Assert.Equal(1, ((MenuPage)new Phone(newDataFolder: false).Main.Master).FindByName<Picker>("Picker").SelectedIndex);
 
             var game = phone.OpenGame<GuessWordGamePage>("ButtonGuessWord");
