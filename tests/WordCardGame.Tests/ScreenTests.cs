@@ -27,6 +27,10 @@ namespace WordCardGame.Tests
             Assert.Equal(30, lockIcon.HeightRequest);
             Assert.Equal(Color.LightGray, ((ViewCell)cells[3]).View.BackgroundColor);
 
+            new UserSettingsViewModel { Score = -1 }.Save();
+            phone.Main.NavigateToPage(nameof(StartPage));
+            Assert.Equal(new[] { true, false, false, false, false }, Categories(phone).Items.Select(c => ((Category)c.BindingContext).IsActive));
+
             DependencyService.Get<AppSettings>().IsLite = false;
             phone.Main.NavigateToPage(nameof(StartPage));
             Assert.All(Categories(phone).Items, c => Assert.True(((Category)c.BindingContext).IsActive));

@@ -19,7 +19,7 @@ namespace WordCardGame.Core.ViewModels
     public Command LoadCategoriesCommand { get; }
     public bool IsBusy { get => _isBusy; set => SetProperty(ref _isBusy, value); }
 
-    /// <summary>In the Lite app a category opens once the user's score reaches its Score.</summary>
+    /// <summary>In the Lite app a category with Score 0 or less is always open; the others open once the user's score reaches their Score.</summary>
     private void LoadCategories()
     {
       IsBusy = true;
@@ -29,7 +29,7 @@ namespace WordCardGame.Core.ViewModels
       Categories.Clear();
       foreach (var category in DependencyService.Get<IRepository<Category>>().GetAllItems().OrderBy(c => c.Score))
       {
-        category.IsActive = !isLite || score >= category.Score;
+        category.IsActive = !isLite || category.Score <= 0 || score >= category.Score;
         Categories.Add(category);
       }
 
