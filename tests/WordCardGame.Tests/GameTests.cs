@@ -218,6 +218,17 @@ namespace WordCardGame.Tests
             step = engine.GoToNextStep();
             engine.HandleStep(step.CorrectOption);
             Assert.Equal(0, step.Score);
+
+            // the right word is on each of the four buttons a quarter of the time, not on the last one a third of it
+            var onLastButton = 0;
+            for (int game = 0; game < 200; game++)
+            {
+                engine = new PuzzleGameEngine(Phone.Category("Animals"), new Size(406, 306), new Size(100, 100), 10);
+                step = engine.InitGame();
+                for (int i = 0; i < 10; i++, step = engine.GoToNextStep())
+                    onLastButton += step.Options[3] == step.CorrectOption ? 1 : 0;
+            }
+            Assert.InRange(onLastButton, 420, 580);
         }
 
         [Fact]

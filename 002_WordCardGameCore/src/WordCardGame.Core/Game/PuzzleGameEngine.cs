@@ -241,7 +241,7 @@ namespace WordCardGame.Core.Game
     {
       for (int i = 0; i < options.Count; i++)
       {
-        var index = new Random(Guid.NewGuid().GetHashCode()).Next(0, options.Count - 1);
+        var index = new Random(Guid.NewGuid().GetHashCode()).Next(0, options.Count);
         var tmp = options[i];
         options[i] = options[index];
         options[index] = tmp;
