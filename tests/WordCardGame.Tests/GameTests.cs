@@ -262,7 +262,7 @@ namespace WordCardGame.Tests
             puzzle.HandleClick(puzzle.Items[0]);
             Assert.Equal(0, puzzle.Items[0].Index);
             puzzle.HandleClick(puzzle.Items[6]);
-            Assert.True(puzzle.Items[6].IsEmty);
+            Assert.True(puzzle.Items[6].IsEmpty);
             Assert.Null(puzzle.Items[6].ImageSource);
             Assert.NotNull(puzzle.Items[10].ImageSource);
 

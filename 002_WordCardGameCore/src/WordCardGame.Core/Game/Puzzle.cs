@@ -32,7 +32,7 @@ namespace WordCardGame.Core.Game
 
     public void HandleClick(PuzzleItemViewModel item)
     {
-      var emptyItem = Items.First(i => i.IsEmty);
+      var emptyItem = Items.First(i => i.IsEmpty);
       var neighborhood = GetNeighborhood(emptyItem, Items);
       if (neighborhood.Contains(item))
         Swap(item, emptyItem, Items);
@@ -43,7 +43,7 @@ namespace WordCardGame.Core.Game
       var random = new System.Random();
       for (int i = 0; i < 150; i++)
       {
-        var emptyItem = items.First(item => item.IsEmty);
+        var emptyItem = items.First(item => item.IsEmpty);
         var neighborhood = GetNeighborhood(emptyItem, items).ToList();
         var neighborIndex = random.Next(0, neighborhood.Count);
         Swap(emptyItem, neighborhood[neighborIndex], items);
@@ -124,7 +124,7 @@ namespace WordCardGame.Core.Game
         }
       }
 
-      items.Last().IsEmty = true;
+      items.Last().IsEmpty = true;
       MixItems(items);
       Items = new ObservableCollection<PuzzleItemViewModel>(items);
     }

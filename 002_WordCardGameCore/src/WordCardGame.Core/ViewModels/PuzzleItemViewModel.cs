@@ -14,9 +14,9 @@ namespace WordCardGame.Core.ViewModels
     public int Index { get; set; }
     public SKRectI ImageRect { get; set; }
     public Size Size { get; set; }
-    public bool IsEmty { get; set; }
+    public bool IsEmpty { get; set; }
 
-    public ImageSource ImageSource => IsEmty ? null : _imageSource ?? (_imageSource = CreateImageSource());
+    public ImageSource ImageSource => IsEmpty ? null : _imageSource ?? (_imageSource = CreateImageSource());
 
     private ImageSource CreateImageSource()
     {

@@ -10,10 +10,10 @@ namespace WordCardGame.Core.Views
   [XamlCompilation(XamlCompilationOptions.Compile)]
   public partial class CategoriesListPage : ContentPage
   {
-    private string _unlockCategotyCaption = "Open category";
-    private string _unlockCategotyText = "You can unlock category after you get enough score or just buy Pro version";
-    private string _unlockCategotyButtonBuyText = "Buy";
-    private string _unlockCategotyTextButtonPlayText = "Play";
+    private string _unlockCategoryCaption = "Open category";
+    private string _unlockCategoryText = "You can unlock category after you get enough score or just buy Pro version";
+    private string _unlockCategoryButtonBuyText = "Buy";
+    private string _unlockCategoryButtonPlayText = "Play";
 
     private MainPage MainPage => Application.Current.MainPage as MainPage;
 
@@ -50,7 +50,7 @@ namespace WordCardGame.Core.Views
       }
       else
       {
-        if (await DisplayAlert(_unlockCategotyCaption, _unlockCategotyText, _unlockCategotyButtonBuyText, _unlockCategotyTextButtonPlayText))
+        if (await DisplayAlert(_unlockCategoryCaption, _unlockCategoryText, _unlockCategoryButtonBuyText, _unlockCategoryButtonPlayText))
         {
           await MainPage.NavigateToPage(new NavigationPage(new PurchasePage()));
         }
@@ -61,10 +61,10 @@ namespace WordCardGame.Core.Views
     {
       ILocalizer localizer = DependencyService.Get<ILocalizer>();
       Title = localizer.GetString("CategoriesListPage.Title");
-      _unlockCategotyTextButtonPlayText = localizer.GetString("CategoriesListPage._unlockCategotyTextButtonPlayText");
-      _unlockCategotyButtonBuyText = localizer.GetString("CategoriesListPage._unlockCategotyButtonBuyText");
-      _unlockCategotyCaption = localizer.GetString("CategoriesListPage._unlockCategotyCaption");
-      _unlockCategotyText = localizer.GetString("CategoriesListPage._unlockCategotyText");
+      _unlockCategoryButtonPlayText = localizer.GetString("CategoriesListPage._unlockCategoryButtonPlayText");
+      _unlockCategoryButtonBuyText = localizer.GetString("CategoriesListPage._unlockCategoryButtonBuyText");
+      _unlockCategoryCaption = localizer.GetString("CategoriesListPage._unlockCategoryCaption");
+      _unlockCategoryText = localizer.GetString("CategoriesListPage._unlockCategoryText");
     }
   }
 }
