@@ -42,7 +42,7 @@ namespace WordCardGame.Core.Game
       InitGameSteps(allOptions);
       _currentStepIndex = -1;
       _currentStep = GoToStep(0);
-      System.GC.Collect();
+      GC.Collect();
       return _currentStep;
     }
 
@@ -98,15 +98,12 @@ namespace WordCardGame.Core.Game
 
     public PuzzleStepViewModel GoToNextStep()
     {
-      var nextIndex = Math.Min(_gameSteps.Count - 1, _currentStepIndex + 1);
-      return GoToStep(nextIndex);
+      return GoToStep(Math.Min(_gameSteps.Count - 1, _currentStepIndex + 1));
     }
 
     public PuzzleStepViewModel GoToPrevStep()
     {
-      var prevIndex = Math.Max(0, _currentStepIndex - 1);
-      var prevStep = GoToStep(prevIndex);
-      return prevStep;
+      return GoToStep(Math.Max(0, _currentStepIndex - 1));
     }
 
     public async Task Speak()
@@ -131,8 +128,7 @@ namespace WordCardGame.Core.Game
 
     private void UpdateProgress(PuzzleStepViewModel step)
     {
-      var answeredCount = _gameSteps.Count(s => s.IsAnswered);
-      step.Progress = (double) answeredCount / _stepsCount;
+      step.Progress = (double)_gameSteps.Count(s => s.IsAnswered) / _stepsCount;
       step.Score = _score;
     }
 
@@ -140,16 +136,15 @@ namespace WordCardGame.Core.Game
     {
       if (stepIndex == _currentStepIndex) return _currentStep;
       var nextStep = _gameSteps[stepIndex];
-      var stepDescription = $"{stepIndex + 1}/{_stepsCount}";
 
-      nextStep.StepDescription = stepDescription;
+      nextStep.StepDescription = $"{stepIndex + 1}/{_stepsCount}";
       UpdateProgress(nextStep);
       _currentStep?.Puzzle.ClearItems();
       nextStep.Puzzle.InitItems();
 
       _currentStep = nextStep;
       _currentStepIndex = stepIndex;
-      System.GC.Collect();
+      GC.Collect();
       return nextStep;
     }
 
@@ -196,7 +191,7 @@ namespace WordCardGame.Core.Game
 
     private void InitGameSteps(IList<OptionViewModel> allOptions)
     {
-      var options = new List<OptionViewModel>();
+      List<OptionViewModel> options;
       if (_stepsCount == -1)
       {
         options = allOptions.ToList();
@@ -214,21 +209,19 @@ namespace WordCardGame.Core.Game
     private IEnumerable<OptionViewModel> InitAllOptions()
     {
       var words = GetAllWordDetails();
-      var allCategories = _categoryRepository.GetAllItems();
-      var allCategoriesById = allCategories.ToDictionary(c => c.CategoryId);
+      var allCategoriesById = _categoryRepository.GetAllItems().ToDictionary(c => c.CategoryId);
       var localizer = DependencyService.Get<ILocalizer>();
 
-      var allOptions = words.Select(wd => new OptionViewModel
+      return words.Select(wd => new OptionViewModel
       {
         Word = localizer.Localize(wd, _userSettings.Lang),
         Category = allCategoriesById[wd.CategoryId],
       });
-      return allOptions;
     }
 
     private IList<Word> GetAllWordDetails()
     {
-      IList<Word> words = new List<Word>();
+      IList<Word> words;
       if (_category != null)
         words = _wordRepository.GetItems(wd => wd.CategoryId == _category.CategoryId);
       else

@@ -23,8 +23,7 @@ namespace WordCardGame.Core.Views
             RemoveAd();
 
             _gameEngine = new BuildWordGameEngine(category, 20);
-            var step = _gameEngine.InitGame();
-            LoadStep(step);
+            LoadStep(_gameEngine.InitGame());
         }
 
         private void LoadStep(BuildStepViewModel step)
@@ -43,14 +42,12 @@ namespace WordCardGame.Core.Views
 
         private void ButtonNextOnClicked(object sender, EventArgs e)
         {
-            var step = _gameEngine.GoToNextStep();
-            LoadStep(step);
+            LoadStep(_gameEngine.GoToNextStep());
         }
 
         private void ButtonPrevOnClicked(object sender, EventArgs e)
         {
-            var step = _gameEngine.GoToPrevStep();
-            LoadStep(step);
+            LoadStep(_gameEngine.GoToPrevStep());
         }
 
         private async void ButtonSpeakOnClicked(object sender, EventArgs e)

@@ -22,8 +22,7 @@ namespace WordCardGame.Core.Views
             RemoveAd();
             
             _gameEngine = new GuessPartialPictureGameEngine(category, 20);
-            var step1 = _gameEngine.InitGame();
-            BindingContext = step1;
+            BindingContext = _gameEngine.InitGame();
 
             SetButtonSpeakVisibility();
         }

@@ -23,8 +23,7 @@ namespace WordCardGame.Core.Views
 
             _gameEngine = new GuessOptionGameEngine(category, 20);
 
-            var step = _gameEngine.InitGame();
-            BindingContext = step;
+            BindingContext = _gameEngine.InitGame();
         }
 
         async System.Threading.Tasks.Task ShowFinishPage()
@@ -35,14 +34,12 @@ namespace WordCardGame.Core.Views
 
         void ButtonNextOnClicked(object sender, EventArgs e)
         {
-            var step = _gameEngine.GoToNextStep();
-            BindingContext = step;
+            BindingContext = _gameEngine.GoToNextStep();
         }
 
         void ButtonPrevOnClicked(object sender, EventArgs e)
         {
-            var step = _gameEngine.GoToPrevStep();
-            BindingContext = step;
+            BindingContext = _gameEngine.GoToPrevStep();
         }
 
         async void ButtonSpeakOnClicked(object sender, EventArgs e)

@@ -28,9 +28,7 @@ namespace WordCardGame.Core.Views
             RemoveAd();
 
             _gameEngine = new PuzzleGameEngine(category, GetPuzzleSize(), GetItemSize(), 10);
-            var firstStep = _gameEngine.InitGame();
-
-            BindingContext = firstStep;
+            BindingContext = _gameEngine.InitGame();
 
             SetButtonSpeakVisibility();
         }
@@ -95,9 +93,7 @@ namespace WordCardGame.Core.Views
 
             if (button == Button3) buttonIndex = 3;
 
-            var step = BindingContext as PuzzleStepViewModel;
-
-            _gameEngine.HandleStep(step.Options[buttonIndex]);
+            _gameEngine.HandleStep(currentStep.Options[buttonIndex]);
 
             if (_gameEngine.IsCompleted()) await ShowFinishPage();
 

@@ -25,8 +25,7 @@ namespace WordCardGame.Core.Views
 
             _gameEngine = new GuessOptionGameEngine(category, 20);
 
-            var step = _gameEngine.InitGame();
-            BindingContext = step;
+            BindingContext = _gameEngine.InitGame();
 
             SetButtonSpeakVisibility();
         }
@@ -40,9 +39,7 @@ namespace WordCardGame.Core.Views
         private void ButtonNextOnClicked(object sender, EventArgs e)
         {
             BindingContext = null;
-
-            var step = _gameEngine.GoToNextStep();
-            BindingContext = step;
+            BindingContext = _gameEngine.GoToNextStep();
 
             SetButtonSpeakVisibility();
         }
@@ -50,9 +47,7 @@ namespace WordCardGame.Core.Views
         private void ButtonPrevOnClicked(object sender, EventArgs e)
         {
             BindingContext = null;
-
-            var step = _gameEngine.GoToPrevStep();
-            BindingContext = step;
+            BindingContext = _gameEngine.GoToPrevStep();
 
             SetButtonSpeakVisibility();
         }

@@ -63,8 +63,7 @@ namespace WordCardGame.Core.Views
 
             var user = new UserSettingsViewModel();
             BindingContext = user;
-            var index = user.SupportedLangsIDs.IndexOf(user.Lang.Full);
-            Picker.SelectedIndex = index;          
+            Picker.SelectedIndex = user.SupportedLangsIDs.IndexOf(user.Lang.Full);
 
             Localize();
 

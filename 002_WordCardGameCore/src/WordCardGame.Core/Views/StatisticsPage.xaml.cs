@@ -1,5 +1,8 @@
 namespace WordCardGame.Core.Views {
     using System;
+    using WordCardGame.Core.Models;
+    using WordCardGame.Core.Services;
+    using WordCardGame.Core.ViewModels;
     using Xamarin.Forms;
     using Xamarin.Forms.Xaml;
     
@@ -20,15 +23,15 @@ namespace WordCardGame.Core.Views {
 
         protected override void OnAppearing() {
             base.OnAppearing();
-            this.BindingContext = new WordCardGame.Core.ViewModels.UserSettingsViewModel();    
+            this.BindingContext = new UserSettingsViewModel();    
         }
 
-        private async void ButtonOnClicked(System.Object sender, EventArgs e) {
-            await this.MainPage.NavigateToPage("StartPage");
+        private async void ButtonOnClicked(object sender, EventArgs e) {
+            await this.MainPage.NavigateToPage(nameof(StartPage));
         }
 
-        private void ButtonClearOnClicked(System.Object sender, EventArgs e) {
-            WordCardGame.Core.ViewModels.UserSettingsViewModel viewModel = new WordCardGame.Core.ViewModels.UserSettingsViewModel() {
+        private void ButtonClearOnClicked(object sender, EventArgs e) {
+            UserSettingsViewModel viewModel = new UserSettingsViewModel() {
                 AnswersCount = 0,
                 CorrectAnswers = 0,
                 IncorrectAnswers = 0,
@@ -40,7 +43,7 @@ namespace WordCardGame.Core.Views {
         }
 
         private void Localize() {
-            var localizer = DependencyService.Get<WordCardGame.Core.Services.ILocalizer>();
+            var localizer = DependencyService.Get<ILocalizer>();
             this.Title = localizer.GetString("StatisticsPage.Title");
             this.LabelScore.Text = localizer.GetString("StatisticsPage.LabelScore");
             this.LabelAccuracy.Text = localizer.GetString("StatisticsPage.LabelAccuracy");
@@ -52,7 +55,7 @@ namespace WordCardGame.Core.Views {
         }
 
         private void RemoveAd() {
-            var appSettings = DependencyService.Get<WordCardGame.Core.Models.AppSettings>();
+            var appSettings = DependencyService.Get<AppSettings>();
             if (!appSettings.IsLite) {
                 this.MainStack.Children.RemoveAt(0);
             }

@@ -23,8 +23,7 @@ namespace WordCardGame.Droid.Services.Ad
             if (string.IsNullOrEmpty(adUnit))
                 return;
 
-            var context = Android.App.Application.Context;
-            _ad = new InterstitialAd(context);
+            _ad = new InterstitialAd(Application.Context);
             _ad.AdUnitId = adUnit;
             _ad.AdListener = new AndroidInterstitialAdMobListener(_ad);
         }

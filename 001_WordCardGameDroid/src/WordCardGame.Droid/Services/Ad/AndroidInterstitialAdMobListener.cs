@@ -1,4 +1,3 @@
-using WordCardGame.Core.Services;
 using Android.Gms.Ads;
 
 namespace WordCardGame.Droid.Services.Ad
@@ -21,8 +20,7 @@ namespace WordCardGame.Droid.Services.Ad
 
         private void LoadAd()
         {
-            var requestBuilder = new AdRequest.Builder();
-            _ad.LoadAd(requestBuilder.Build());
+            _ad.LoadAd(new AdRequest.Builder().Build());
         }
     }
 }
