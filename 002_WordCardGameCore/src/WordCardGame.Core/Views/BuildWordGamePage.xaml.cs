@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Threading.Tasks;
 using WordCardGame.Core.Game;
 using WordCardGame.Core.Models;
@@ -62,7 +63,7 @@ namespace WordCardGame.Core.Views
             await Navigation.PushAsync(new ImageViewerPage(new ImageViewerViewModel(step.CorrectOption.Word)));
         }
 
-        private void AddLettersToGrid(Grid grid, System.Collections.Generic.IList<LetterViewModel> letters, bool addTriggers = false)
+        private void AddLettersToGrid(Grid grid, IList<LetterViewModel> letters, bool addTriggers = false)
         {
             grid.ColumnDefinitions.Clear();
             grid.Children.Clear();
@@ -140,7 +141,7 @@ namespace WordCardGame.Core.Views
 
         private void HelpToolBarItemOnClicked(object sender, EventArgs e)
         {
-            var step = this.BindingContext as BuildStepViewModel;
+            var step = BindingContext as BuildStepViewModel;
 
             (_gameEngine as IGameHelper)?.Help(step);
 

@@ -1,4 +1,5 @@
 using System;
+using System.Threading.Tasks;
 using WordCardGame.Core.Game;
 using WordCardGame.Core.Models;
 using WordCardGame.Core.Services;
@@ -27,7 +28,7 @@ namespace WordCardGame.Core.Views
             SetButtonSpeakVisibility();
         }
 
-        private async System.Threading.Tasks.Task ShowFinishPage()
+        private async Task ShowFinishPage()
         {
             var currentStep = BindingContext as GuessStepViewModel;
             await MainPage.NavigateToPage(new NavigationPage(new FinishPage(currentStep.Score)));
@@ -97,7 +98,7 @@ namespace WordCardGame.Core.Views
                 Grid.RowDefinitions[0].Height = 0;
             }
         }
-        private void HelpToolBarItemOnClicked(object sender, System.EventArgs e)
+        private void HelpToolBarItemOnClicked(object sender, EventArgs e)
         {
             var viewModel = BindingContext as GuessStepViewModel;
 

@@ -1,4 +1,5 @@
 using System;
+using System.Threading.Tasks;
 using WordCardGame.Core.Game;
 using WordCardGame.Core.ViewModels;
 using Xamarin.Forms;
@@ -26,7 +27,7 @@ namespace WordCardGame.Core.Views
             BindingContext = _gameEngine.InitGame();
         }
 
-        async System.Threading.Tasks.Task ShowFinishPage()
+        async Task ShowFinishPage()
         {
             var currentStep = BindingContext as GuessStepViewModel;
             await MainPage.NavigateToPage(new NavigationPage(new FinishPage(currentStep.Score)));
