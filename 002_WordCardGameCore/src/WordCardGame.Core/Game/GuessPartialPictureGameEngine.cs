@@ -70,8 +70,12 @@ namespace WordCardGame.Core.Game
             canvas.DrawRect(SKRect.Create(i % Columns * width, i / Columns * height, width, height), cover);
         }
 
-        var bytes = SKImage.FromBitmap(picture).Encode(SKEncodedImageFormat.Png, 100).ToArray();
-        step.CorrectOption.OptionImageSource = ImageSource.FromStream(() => new MemoryStream(bytes));
+        using (var image = SKImage.FromBitmap(picture))
+        using (var data = image.Encode(SKEncodedImageFormat.Png, 100))
+        {
+          var bytes = data.ToArray();
+          step.CorrectOption.OptionImageSource = ImageSource.FromStream(() => new MemoryStream(bytes));
+        }
       }
     }
   }

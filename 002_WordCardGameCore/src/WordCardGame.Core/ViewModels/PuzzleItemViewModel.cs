@@ -24,8 +24,12 @@ namespace WordCardGame.Core.ViewModels
       using (var part = new SKBitmap())
       {
         picture.ExtractSubset(part, ImageRect);
-        var bytes = SKImage.FromBitmap(part).Encode(SKEncodedImageFormat.Png, 100).ToArray();
-        return ImageSource.FromStream(() => new MemoryStream(bytes));
+        using (var image = SKImage.FromBitmap(part))
+        using (var data = image.Encode(SKEncodedImageFormat.Png, 100))
+        {
+          var bytes = data.ToArray();
+          return ImageSource.FromStream(() => new MemoryStream(bytes));
+        }
       }
     }
 
