@@ -128,7 +128,9 @@ namespace WordCardGame.Tests
         {
             var phone = new Phone();
             Assert.Contains("AdMob: banner ca-app-pub-3940256099942544/6300978111 loaded", Phone.Printed(() => phone.TapToolbar("Statistics")));
-            Assert.Equal("ca-app-pub-3940256099942544/6300978111", Phone.Descendants(phone.Shown).OfType<AdMobView>().Single().AdUnitId);
+            var banner = Phone.Descendants(phone.Shown).OfType<AdMobView>().Single();
+            Assert.Equal("ca-app-pub-3940256099942544/6300978111", banner.AdUnitId);
+            Assert.Contains("AdMob: banner other-unit loaded", Phone.Printed(() => banner.AdUnitId = "other-unit"));
         }
     }
 }

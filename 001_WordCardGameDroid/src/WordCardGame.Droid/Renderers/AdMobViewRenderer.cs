@@ -37,7 +37,7 @@ namespace WordCardGame.Droid.Renderers
             {
                 if ((Element.AdUnitId != "") && (Control.AdUnitId != Element.AdUnitId))
                 {
-                    Control.AdUnitId = Element.AdUnitId;
+                    SetNativeControl(CreateAdView());
                 }
             }
         }
