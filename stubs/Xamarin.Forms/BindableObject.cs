@@ -73,13 +73,17 @@ namespace Xamarin.Forms
             => SetBinding(targetProperty.PropertyName, (Binding)binding);
 
         internal void SetBinding(string propertyName, Binding binding)
-            => AddBinding(propertyName, binding, value => Members.Set(this, propertyName, value));
+        {
+            var property = GetType().GetField(propertyName + "Property", BindingFlags.Public | BindingFlags.Static | BindingFlags.FlattenHierarchy);
+            AddBinding(propertyName, binding, value => Members.Set(this, propertyName, value), (property?.GetValue(null) as BindableProperty)?.DefaultValue);
+        }
 
-        internal void AddBinding(object key, Binding binding, Action<object> apply)
+        /// <summary>Binds; where the context or a step of the path is null, the unresolved value is set instead.</summary>
+        internal void AddBinding(object key, Binding binding, Action<object> apply, object unresolved = null)
         {
             _bindings.TryGetValue(key, out var old);
             old?.Detach();
-            var expression = new BindingExpression(this, binding, apply);
+            var expression = new BindingExpression(this, binding, apply, unresolved);
             _bindings[key] = expression;
             expression.Apply();
         }
@@ -116,13 +120,15 @@ namespace Xamarin.Forms
         private readonly BindableObject _target;
         private readonly Binding _binding;
         private readonly Action<object> _apply;
+        private readonly object _unresolved;
         private readonly List<INotifyPropertyChanged> _listening = new List<INotifyPropertyChanged>();
 
-        public BindingExpression(BindableObject target, Binding binding, Action<object> apply)
+        public BindingExpression(BindableObject target, Binding binding, Action<object> apply, object unresolved)
         {
             _target = target;
             _binding = binding;
             _apply = apply;
+            _unresolved = unresolved;
         }
 
         public void Detach()
@@ -140,7 +146,11 @@ namespace Xamarin.Forms
             var path = _binding.Path ?? ".";
             foreach (var part in path == "." ? new string[0] : path.Split('.'))
             {
-                if (value == null) break;
+                if (value == null)
+                {
+                    value = _unresolved;
+                    break;
+                }
                 if (value is INotifyPropertyChanged notifying)
                 {
                     notifying.PropertyChanged += OnSourceChanged;

@@ -131,6 +131,10 @@ namespace WordCardGame.Tests
             var banner = Phone.Descendants(phone.Shown).OfType<AdMobView>().Single();
             Assert.Equal("ca-app-pub-3940256099942544/6300978111", banner.AdUnitId);
             Assert.Contains("AdMob: banner other-unit loaded", Phone.Printed(() => banner.AdUnitId = "other-unit"));
+
+            phone = new Phone();
+            phone.OpenGame<GuessPartialPictureGamePage>("ButtonGuessPartialPicture");
+            Assert.DoesNotContain("AdMob: banner", Phone.Printed(() => phone.TapButtonShowing("app_icon_next")));
         }
     }
 }
